@@ -1,0 +1,46 @@
+using System;
+using Resto.Front.Api;
+using Serilog.Core;
+using Serilog.Events;
+
+namespace Plugin.Extension.LogEventSinks
+{
+    public class IikoSink : ILogEventSink
+    {
+        private readonly IFormatProvider _formatProvider;
+
+        public IikoSink(IFormatProvider formatProvider)
+        {
+            _formatProvider = formatProvider;
+        }
+
+        /// <summary>
+        /// Only Error and Information keep their own level; Verbose, Debug, Warning and Fatal all
+        /// arrive as warnings, so Fatal events are not logged as errors.
+        /// </summary>
+        public void Emit(LogEvent logEvent)
+        {
+            // The message is rendered before dispatch, so property values appear in the text;
+            // structured properties are otherwise dropped.
+            var message = logEvent.RenderMessage(_formatProvider);
+
+            // The exception is passed only for Error events; exceptions on other levels are lost.
+            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            {
+                PluginContext.Log.Error(message, logEvent.Exception);
+            }
+            else if (logEvent.Level == LogEventLevel.Error)
+            {
+                PluginContext.Log.Error(message);
+            }
+            else if (logEvent.Level == LogEventLevel.Information)
+            {
+                PluginContext.Log.Info(message);
+            }
+            else
+            {
+                PluginContext.Log.Warn(message);
+            }
+        }
+    }
+}
