@@ -15,8 +15,8 @@ namespace Plugin.Extension.LogEventSinks
         }
 
         /// <summary>
-        /// Only Error and Information keep their own level; Verbose, Debug, Warning and Fatal all
-        /// arrive as warnings, so Fatal events are not logged as errors.
+        /// Error and Fatal arrive as errors and Warning as a warning; Information, Debug and Verbose
+        /// arrive as information.
         /// </summary>
         public void Emit(LogEvent logEvent)
         {
@@ -24,22 +24,22 @@ namespace Plugin.Extension.LogEventSinks
             // structured properties are otherwise dropped.
             var message = logEvent.RenderMessage(_formatProvider);
 
-            // The exception is passed only for Error events; exceptions on other levels are lost.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            // The exception is passed only for Error and Fatal events; exceptions on other levels are lost.
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
             {
                 PluginContext.Log.Error(message, logEvent.Exception);
             }
-            else if (logEvent.Level == LogEventLevel.Error)
+            else if (logEvent.Level >= LogEventLevel.Error)
             {
                 PluginContext.Log.Error(message);
             }
-            else if (logEvent.Level == LogEventLevel.Information)
+            else if (logEvent.Level == LogEventLevel.Warning)
             {
-                PluginContext.Log.Info(message);
+                PluginContext.Log.Warn(message);
             }
             else
             {
-                PluginContext.Log.Warn(message);
+                PluginContext.Log.Info(message);
             }
         }
     }
